@@ -52,13 +52,13 @@ public class LevelBackground : MonoBehaviour
         float t;
         float flashTime = .2f;
 
-        // Each phase lasts about 0.2 s. The blend factor is t itself, so it reaches about 0.2:
-        // grey .502 rises to about .60, then jumps to white and eases to about .90.
+        // Each phase lasts about 0.2 s. The blend factor t / flashTime runs from 0 to 1: grey rises
+        // to white, then eases back to grey.
         for (t = 0; t <= flashTime; t += Time.deltaTime)
         {
             for (int i = 0; i < flashEffects.Length; i++)
             {
-                flashEffects[i].color = Color.Lerp(c[i], Color.white, t);
+                flashEffects[i].color = Color.Lerp(c[i], Color.white, t / flashTime);
             }
             yield return 0;
         }
@@ -67,7 +67,7 @@ public class LevelBackground : MonoBehaviour
         {
             for (int i = 0; i < flashEffects.Length; i++)
             {
-                flashEffects[i].color = Color.Lerp(Color.white, c[i], t);
+                flashEffects[i].color = Color.Lerp(Color.white, c[i], t / flashTime);
             }
             yield return 0;
         }
