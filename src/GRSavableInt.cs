@@ -2,32 +2,32 @@ using UnityEngine;
 
 public class GRSavableInt
 {
-    private int _n;
-    private int _zK; //Key
+    private int _encoded;
+    private int _key;
 
     public  GRSavableInt()
     {
-        _zK = Random.Range(0, 99999999);
+        _key = Random.Range(0, 99999999);
         // Makes Value read zero under the new key.
-        _n = 0 ^ _zK;
+        _encoded = 0 ^ _key;
     }
 
     public int Value
     {
         get
         {
-            return _n ^ _zK;
+            return _encoded ^ _key;
         }
         set
         {
-            _n = value ^ _zK;
+            _encoded = value ^ _key;
         }
     }
 
     public void Save(string prefStr)
     {
-        PlayerPrefs.SetInt(GRHash.GetHash(prefStr), _n);
-        PlayerPrefs.SetInt(GRHash.GetHash(prefStr+"key"), _zK);
+        PlayerPrefs.SetInt(GRHash.GetHash(prefStr), _encoded);
+        PlayerPrefs.SetInt(GRHash.GetHash(prefStr+"key"), _key);
     }
 
     /// <summary>
@@ -36,8 +36,8 @@ public class GRSavableInt
     /// </summary>
     public void Recover(string prefStr)
     {
-        _n = PlayerPrefs.GetInt(GRHash.GetHash(prefStr));
-        _zK = PlayerPrefs.GetInt(GRHash.GetHash(prefStr+"key"));
+        _encoded = PlayerPrefs.GetInt(GRHash.GetHash(prefStr));
+        _key = PlayerPrefs.GetInt(GRHash.GetHash(prefStr+"key"));
     }
 
     /// <summary>
