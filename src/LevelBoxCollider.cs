@@ -29,9 +29,9 @@ public class LevelBoxCollider : LevelSaveable //add this to objects to save them
         base.SetData(h);
         // Values go through ToString, so boxed floats and strings are both accepted. A missing key
         // makes the lookup null and ToString throws.
-        Vector3 newCenter = new Vector3(float.Parse(h["boxSizex"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxSizey"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxSizez"].ToString(), CultureInfo.InvariantCulture));
-        bc.size = newCenter;
-        Vector3 newPos = new Vector3(float.Parse(h["boxCenterx"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxCentery"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxCenterz"].ToString(), CultureInfo.InvariantCulture));
-        bc.center = newPos;
+        Vector3 newSize = new Vector3(float.Parse(h["boxSizex"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxSizey"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxSizez"].ToString(), CultureInfo.InvariantCulture));
+        bc.size = newSize;
+        Vector3 newCenter = new Vector3(float.Parse(h["boxCenterx"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxCentery"].ToString(), CultureInfo.InvariantCulture), float.Parse(h["boxCenterz"].ToString(), CultureInfo.InvariantCulture));
+        bc.center = newCenter;
     }
 }
