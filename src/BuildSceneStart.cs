@@ -7,8 +7,7 @@ public class BuildSceneStart : MonoBehaviour
 {
 	void Start ()
     {
-        object[] objs = FindObjectsOfType(typeof(LevelSaveable));
-        LevelSaveable[] levelSaveableObjs = objs as LevelSaveable[];
+        LevelSaveable[] levelSaveableObjs = FindObjectsOfType(typeof(LevelSaveable)) as LevelSaveable[];
 	    foreach(LevelSaveable lvls in levelSaveableObjs)
         {
             lvls.Startup();
