@@ -12,8 +12,8 @@ public class InGameStarDisplay : MonoBehaviour
 	void Start ()
     {
         // Loads the star count saved under "lvstars" plus the level index, e.g. "lvstars3".
-        levelIndex = PlayerPrefs.GetInt("ltli");
-        starCount = SavePlayerData.GetInt("lvstars" + levelIndex);
+        levelIndex = PlayerPrefs.GetInt(Prefs.LEVEL_TO_LOAD_INDEX);
+        starCount = SavePlayerData.GetInt(Prefs.LEVEL_STAR_COUNT + levelIndex);
         SetStars();
 	}
 

@@ -7,7 +7,7 @@ public class LevelLoadBackground : MonoBehaviour
 
     void Awake()
     {
-        string currentTheme = PlayerPrefs.GetString("theme");
+        string currentTheme = PlayerPrefs.GetString(Prefs.THEME_TO_LOAD);
         // On small screens the themed small prefab is tried first, then the root one.
         if(App.IsSmallScreen())
         {
