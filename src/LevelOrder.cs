@@ -102,23 +102,23 @@ public class LevelOrder  {
     {
         TextAsset asset = (TextAsset)Resources.Load(fileName, typeof(TextAsset));
         //先通过|分割出各个场景对应的两星 三星通关所需要的分数
-        string[] tmp = asset.text.Split('|');
+        string[] fields = asset.text.Split('|');
         // The text is a flat run of name|two-star|three-star groups, and a trailing incomplete
         // group is dropped; "A|10|20|B|15|30" gives 2 levels.
-        int count = tmp.Length / 3;
+        int count = fields.Length / 3;
         //根据场景总个数 分割场景名数组 两星 三星 通关需要的分数   
         levelNames = new string[count];
         stars2 = new int[count];
         stars3 = new int[count];
         //循环其进行分割
         int k = 0;
-        for(int i = 0; i + 2 < tmp.Length; i += 3)
+        for(int i = 0; i + 2 < fields.Length; i += 3)
         {
-            levelNames[k] = tmp[i];
+            levelNames[k] = fields[i];
             // A non-numeric score field makes Convert.ToInt32 throw and leaves the load
             // unfinished.
-            stars2[k] = System.Convert.ToInt32(tmp[i + 1]);
-            stars3[k] = System.Convert.ToInt32(tmp[i + 2]);
+            stars2[k] = System.Convert.ToInt32(fields[i + 1]);
+            stars3[k] = System.Convert.ToInt32(fields[i + 2]);
             k++;
         }
         
